@@ -10,14 +10,14 @@ public class RetentionTimeStream : IDisposable
     public unsafe RetentionTimeStream()
     {
         m_pRetentionTime = null;
-        CRetentionTimeStream* memory = (CRetentionTimeStream*)NativeModule.@new(4u);
+        CRetentionTimeStream* memory = (CRetentionTimeStream*)Module1.@new(4u);
         bool constructed = false;
         CRetentionTimeStream* retentionTime;
         try
         {
             if (memory != null)
             {
-                retentionTime = NativeModule.ConstructRetentionTimeStream(memory);
+                retentionTime = Module1.ConstructRetentionTimeStream(memory);
             }
             else
             {
@@ -29,7 +29,7 @@ public class RetentionTimeStream : IDisposable
         {
             if (!constructed)
             {
-                NativeModule.delete(memory, 4u);
+                Module1.delete(memory, 4u);
             }
         }
         m_pRetentionTime = retentionTime;
@@ -47,8 +47,8 @@ public class RetentionTimeStream : IDisposable
         if (current != null)
         {
             ptr = current;
-            NativeModule.DestructRetentionTimeStream(ptr);
-            NativeModule.delete(ptr, 4u);
+            Module1.DestructRetentionTimeStream(ptr);
+            Module1.delete(ptr, 4u);
             m_pRetentionTime = null;
         }
     }
@@ -59,14 +59,14 @@ public class RetentionTimeStream : IDisposable
         CRetentionTimeStream* retentionTime = m_pRetentionTime;
         if (retentionTime != null)
         {
-            result = NativeModule.LoadRetentionTimeStream(retentionTime, (IStreamLoader*)stmRetTime.m_streamLoader, totalScanNo);
+            result = Module1.LoadRetentionTimeStream(retentionTime, (IStreamLoader*)stmRetTime.m_streamLoader, totalScanNo);
         }
         return result;
     }
 
     public unsafe int scan_to_RT(uint scanNo)
     {
-        return NativeModule.RetentionTimeScanToRT(m_pRetentionTime, scanNo);
+        return Module1.RetentionTimeScanToRT(m_pRetentionTime, scanNo);
     }
 
     public unsafe CRetentionTimeStream* GetNativeRetentionTimeStream()

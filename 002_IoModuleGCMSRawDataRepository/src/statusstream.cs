@@ -10,14 +10,14 @@ public class StatusStream : IDisposable
     public unsafe StatusStream()
     {
         m_pStatus = null;
-        CStatusStream* memory = (CStatusStream*)NativeModule.@new(4u);
+        CStatusStream* memory = (CStatusStream*)Module1.@new(4u);
         bool constructed = false;
         CStatusStream* status;
         try
         {
             if (memory != null)
             {
-                status = NativeModule.ConstructStatusStream(memory);
+                status = Module1.ConstructStatusStream(memory);
             }
             else
             {
@@ -29,7 +29,7 @@ public class StatusStream : IDisposable
         {
             if (!constructed)
             {
-                NativeModule.delete(memory, 4u);
+                Module1.delete(memory, 4u);
             }
         }
         m_pStatus = status;
@@ -47,8 +47,8 @@ public class StatusStream : IDisposable
         if (current != null)
         {
             ptr = current;
-            NativeModule.DestructStatusStream(ptr);
-            NativeModule.delete(ptr, 4u);
+            Module1.DestructStatusStream(ptr);
+            Module1.delete(ptr, 4u);
             m_pStatus = null;
         }
     }
@@ -59,44 +59,44 @@ public class StatusStream : IDisposable
         CStatusStream* status = m_pStatus;
         if (status != null)
         {
-            result = NativeModule.LoadStatusStream(status, (IStreamLoader*)stmStatus.m_streamLoader);
+            result = Module1.LoadStatusStream(status, (IStreamLoader*)stmStatus.m_streamLoader);
         }
         return result;
     }
 
     public unsafe uint total_scan_no()
     {
-        return NativeModule.StatusTotalScanNo(m_pStatus);
+        return Module1.StatusTotalScanNo(m_pStatus);
     }
 
     public unsafe ushort total_scan_group()
     {
-        return NativeModule.StatusTotalScanGroup(m_pStatus);
+        return Module1.StatusTotalScanGroup(m_pStatus);
     }
 
     public unsafe ushort format_ver()
     {
-        return NativeModule.StatusFormatVer(m_pStatus);
+        return Module1.StatusFormatVer(m_pStatus);
     }
 
     public unsafe void nTotal_Segment(short nTotalSegment)
     {
-        NativeModule.StatusTotalSegment(m_pStatus, nTotalSegment);
+        Module1.StatusTotalSegment(m_pStatus, nTotalSegment);
     }
 
     public unsafe short nTotal_Segment()
     {
-        return NativeModule.StatusTotalSegment(m_pStatus);
+        return Module1.StatusTotalSegment(m_pStatus);
     }
 
     public unsafe int totalTime()
     {
-        return NativeModule.StatusTotalTime(m_pStatus);
+        return Module1.StatusTotalTime(m_pStatus);
     }
 
     public unsafe string classVer()
     {
-        String str = new String(NativeModule.StatusClassVer(m_pStatus));
+        String str = new String(Module1.StatusClassVer(m_pStatus));
 
         return str;
     }
@@ -109,7 +109,7 @@ public class StatusStream : IDisposable
     [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool IsCurrentFormatVersion()
     {
-        return NativeModule.IsStatusFormatVersion(m_pStatus);
+        return Module1.IsStatusFormatVersion(m_pStatus);
     }
 
     public unsafe int SetSegmentInfo(uint dwSegment, short nTotalGroup, uint dwTotalLoop, int lStartRT, uint dwStartScan)
@@ -118,7 +118,7 @@ public class StatusStream : IDisposable
         CStatusStream* status = m_pStatus;
         if (status != null)
         {
-            num = NativeModule.StatusSetSegmentInfo(status, dwSegment, nTotalGroup, dwTotalLoop, lStartRT, dwStartScan);
+            num = Module1.StatusSetSegmentInfo(status, dwSegment, nTotalGroup, dwTotalLoop, lStartRT, dwStartScan);
         }
         return num;
     }
@@ -129,19 +129,19 @@ public class StatusStream : IDisposable
         CStatusStream* status = m_pStatus;
         if (status != null)
         {
-            num = NativeModule.StatusClearSegmentInfo(status);
+            num = Module1.StatusClearSegmentInfo(status);
         }
         return num;
     }
 
     public unsafe short GetSegmentNumberFromScan(uint scanNo)
     {
-        return NativeModule.StatusGetSegmentNumberFromScan(m_pStatus, scanNo);
+        return Module1.StatusGetSegmentNumberFromScan(m_pStatus, scanNo);
     }
 
     public unsafe uint GetNextLoopTopScanNo(uint scanNo, short direction)
     {
-        return NativeModule.StatusGetNextLoopTopScanNo(m_pStatus, scanNo, direction);
+        return Module1.StatusGetNextLoopTopScanNo(m_pStatus, scanNo, direction);
     }
 
     public unsafe CStatusStream* GetNativeStatusStream()

@@ -18,7 +18,7 @@ public partial class TICDataStream : IDisposable
         CTICDataStream* ticData = m_pTicDataStm;
         if (ticData != null)
         {
-            result = NativeModule.LoadTicStream((CTICStreamBase*)ticData, (IStreamLoader*)stmTIC.m_streamLoader);
+            result = Module1.LoadTicStream((CTICStreamBase*)ticData, (IStreamLoader*)stmTIC.m_streamLoader);
         }
         return result;
     }

@@ -12,13 +12,13 @@ namespace Calvetix.GCMS
 		[SpecialName]
 		public unsafe static void Assign(S_GCMS_CHROM* destination, S_GCMS_CHROM* source)
 		{
-			NativeModule.AssignChrom(destination, source);
+			Module1.AssignChrom(destination, source);
 		}
 
 		[SpecialName]
 		public unsafe static void Release(S_GCMS_CHROM* value)
 		{
-			NativeModule.ReleaseChrom(value);
+			Module1.ReleaseChrom(value);
 		}
 	}
 }

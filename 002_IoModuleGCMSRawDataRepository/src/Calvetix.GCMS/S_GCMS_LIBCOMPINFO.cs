@@ -10,10 +10,19 @@ namespace Calvetix.GCMS
 	[StructLayout(LayoutKind.Sequential, Size = 64)]
 	internal struct S_GCMS_LIBCOMPINFO
 	{
+		public int lClassFlag;
+		public int dwCasNo;
+		public ushort wMolw;
+		public ushort wBasePeak;
+		public ushort wRtIndex;
+		public sbyte cLibType;
+		public basic_string strCompName;
+		public basic_string strCompForm;
+
 		[SpecialName]
 		public unsafe static void Assign(S_GCMS_LIBCOMPINFO* destination, S_GCMS_LIBCOMPINFO* source)
 		{
-			NativeModule.AssignLibCompInfo(destination, source);
+			Module1.AssignLibCompInfo(destination, source);
 		}
 	}
 }

@@ -11,13 +11,13 @@ namespace Calvetix.GCMS
 		[SpecialName]
 		public unsafe static void Assign(S_GCMS_MERGEDSPEC* destination, S_GCMS_MERGEDSPEC* source)
 		{
-			NativeModule.AssignMergedSpec(destination, source);
+			Module1.AssignMergedSpec(destination, source);
 		}
 
 		[SpecialName]
 		public unsafe static void Release(S_GCMS_MERGEDSPEC* value)
 		{
-			NativeModule.ReleaseScanList((std.UIntVector*)((byte*)value + 80));
+			Module1.ReleaseScanList((std.UIntVector*)((byte*)value + 80));
 		}
 	}
 }

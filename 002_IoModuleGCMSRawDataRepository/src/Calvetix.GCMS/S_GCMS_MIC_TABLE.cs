@@ -11,7 +11,7 @@ namespace Calvetix.GCMS
 		[SpecialName]
 		public unsafe static void Assign(S_GCMS_MIC_TABLE* destination, S_GCMS_MIC_TABLE* source)
 		{
-			NativeModule.AssignMicTable(destination, source);
+			Module1.AssignMicTable(destination, source);
 		}
 	}
 }

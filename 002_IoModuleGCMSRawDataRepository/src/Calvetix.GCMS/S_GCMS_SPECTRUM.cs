@@ -11,13 +11,13 @@ namespace Calvetix.GCMS
 		[SpecialName]
 		public unsafe static void Assign(S_GCMS_SPECTRUM* destination, S_GCMS_SPECTRUM* source)
 		{
-			NativeModule.AssignSpectrum(destination, source);
+			Module1.AssignSpectrum(destination, source);
 		}
 
 		[SpecialName]
 		public unsafe static void Release(S_GCMS_SPECTRUM* value)
 		{
-			NativeModule.ReleaseSpectrum(value);
+			Module1.ReleaseSpectrum(value);
 		}
 	}
 }

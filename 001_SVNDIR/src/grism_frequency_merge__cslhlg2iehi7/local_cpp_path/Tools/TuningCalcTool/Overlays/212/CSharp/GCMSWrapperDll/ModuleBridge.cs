@@ -21,11 +21,19 @@ public class IoModuleGCMSParameters : IDisposable
         if (m_cppNativeClass != (void*)null)
         {
             m_cppNativeClass->ClosePackData();
-            NativeModule.delete((void*)m_cppNativeClass, 12u);
+            Module1.delete((void*)m_cppNativeClass, 12u);
         }
         // Always destroy the safearray last
 
         SafeArrayDestroy(this.m_pMassParametersSafeArray);
+    }
+
+    public unsafe int OpenPackData(byte[] packData)
+    {
+        m_pMassParametersSafeArray = SafeArrayCreateVector(VT_UI1, 0, (uint)packData.Length);
+        Marshal.Copy(packData, 0, (IntPtr)m_pMassParametersSafeArray->pvData, packData.Length);
+        m_cppNativeClass = (ParametersWrapper*)Module1.@new(12u);
+        return m_cppNativeClass->OpenPackData(m_pMassParametersSafeArray);
     }
 
     public unsafe IntPtr GetNativeParametersWrapperPtr()
@@ -71,6 +79,11 @@ public class IoModuleGCMSParameters : IDisposable
             this.CleanupUnmanagedResources();
         }
     }
+
+    private const ushort VT_UI1 = 17;
+
+    [DllImport("oleaut32.dll")]
+    private static extern unsafe tagSAFEARRAY* SafeArrayCreateVector(ushort vt, int lowerBound, uint elements);
 
     [DllImport("oleaut32.dll")]
     private static extern unsafe int SafeArrayDestroy(tagSAFEARRAY* psa);

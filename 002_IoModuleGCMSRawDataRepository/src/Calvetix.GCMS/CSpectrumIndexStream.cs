@@ -1,0 +1,38 @@
+namespace Calvetix.GCMS
+{
+    // The native spectrum index stream; its 4 bytes hold the handle of its state.
+    // Layout: for each scan, the offset of its spectrum in the MS raw data stream (uint, little-endian).
+    public struct CSpectrumIndexStream
+    {
+        internal int m_handle;
+
+        internal sealed class State
+        {
+            public uint[] m_dwSpectrumOffsets = new uint[0];
+        }
+
+        internal unsafe static CSpectrumIndexStream* new_CSpectrumIndexStream(CSpectrumIndexStream* self)
+        {
+            return NativeHandles.Attach(self, new State());
+        }
+
+        internal unsafe static void ot_CSpectrumIndexStream(CSpectrumIndexStream* self)
+        {
+            NativeHandles.Detach(self);
+        }
+
+        internal unsafe static int pf_CSpectrumIndexStream_Load(CSpectrumIndexStream* self, IStreamLoader* loader, uint totalScanNo)
+        {
+            return IStreamLoader.Load(loader, reader =>
+            {
+                uint[] offsets = new uint[totalScanNo];
+                for (uint index = 0; index < totalScanNo; index++)
+                {
+                    offsets[index] = reader.ReadUInt32();
+                }
+                NativeHandles.Get<State>(self).m_dwSpectrumOffsets = offsets;
+                return IStreamLoader.S_OK;
+            });
+        }
+    }
+}

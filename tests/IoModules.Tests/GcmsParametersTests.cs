@@ -1,0 +1,55 @@
+using System;
+using Xunit;
+
+namespace IoModules.Tests
+{
+    public class GcmsParametersTests
+    {
+        [Fact]
+        public void OpenPackDataAnswersSegmentsEventsAndModes()
+        {
+            IoModuleGCMSParameters parameters = new IoModuleGCMSParameters();
+            Assert.Equal(0, parameters.OpenPackData(GcmsData.Pack()));
+
+            Assert.Equal(3, parameters.GetSegmentMax());
+            Assert.Equal(3, parameters.GetMaxEvents());
+            for (short segment = 1; segment <= 3; segment++)
+            {
+                eAcqMode[] events = GcmsData.PackSegments[segment - 1].Events;
+                Assert.Equal(events.Length, parameters.GetEventCount(segment));
+                for (short eventNo = 1; eventNo <= events.Length; eventNo++)
+                {
+                    Assert.Equal((int)events[eventNo - 1], parameters.GetAcqMode(segment, eventNo));
+                }
+            }
+            Assert.Equal(0, parameters.ConvertSegmentFromRTime(59999));
+            Assert.Equal(1, parameters.ConvertSegmentFromRTime(60000));
+            Assert.Equal(1, parameters.ConvertSegmentFromRTime(299999));
+            Assert.Equal(2, parameters.ConvertSegmentFromRTime(300000));
+            Assert.Equal(2, parameters.ConvertSegmentFromRTime(899999));
+            Assert.Equal(3, parameters.ConvertSegmentFromRTime(900000));
+            Assert.Equal(3, parameters.ConvertSegmentFromRTime(int.MaxValue));
+            Assert.NotEqual(IntPtr.Zero, parameters.GetNativeParametersWrapperPtr());
+            parameters.Dispose();
+        }
+
+        [Fact]
+        public void OpenPackDataRefusesPackShorterThanItsCounts()
+        {
+            byte[] pack = GcmsData.Pack();
+            foreach (int length in new[] { 1, 2 + 4, pack.Length - 1 })
+            {
+                using (IoModuleGCMSParameters parameters = new IoModuleGCMSParameters())
+                {
+                    Assert.Equal(-2147467259, parameters.OpenPackData(pack[..length]));
+                }
+            }
+        }
+
+        [Fact]
+        public void DisposeOfUnopenedParametersDoesNotThrow()
+        {
+            new IoModuleGCMSParameters().Dispose();
+        }
+    }
+}
