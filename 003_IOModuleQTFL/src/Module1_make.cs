@@ -204,7 +204,7 @@ internal unsafe partial class Module1
     internal static SpectrumScanNo* cqr(
         SpectrumScanNo* self, std.et* multi_scanNo)
     {
-        dfp((std.et*)self, multi_scanNo);
+        dfj((std.et*)self, multi_scanNo);
         return self;
     }
 
@@ -243,7 +243,7 @@ internal unsafe partial class Module1
     internal static QTFL.BackgroundSpectrum.Setting* cqy(
         QTFL.BackgroundSpectrum.Setting* self)
     {
-        dcy((std.ic*)self);
+        cxp(self);
         return self;
     }
 
@@ -327,7 +327,7 @@ internal unsafe partial class Module1
 
     internal static SpectrumScanNo* cqr(SpectrumScanNo* self, SpectrumScanNo* source)
     {
-        dfp((std.et*)self, (std.et*)source);
+        dfj((std.et*)self, (std.et*)source);
         return self;
     }
 

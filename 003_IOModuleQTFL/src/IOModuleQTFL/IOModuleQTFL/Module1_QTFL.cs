@@ -161,7 +161,7 @@ internal partial class Module1
 
   internal static unsafe std.fk* dza(std.fk* self)
   {
-    dzy((std.up*) self);
+    dwz((std.up*) self);
     return self;
   }
 
@@ -431,7 +431,7 @@ internal partial class Module1
     *(int*) self = 0;
     *(int*) ((nint) self + 4) = 0;
     std.dk tag = default(std.dk);
-    evz(self, _Px, tag);
+    fvf(self, _Px, tag);
     return self;
   }
 

@@ -235,7 +235,7 @@ internal partial class Module1
 
 	internal unsafe static fk* fsj(fk* a)
 	{
-		fti((up*)a);
+		dwz((up*)a);
 		return a;
 	}
 
@@ -719,7 +719,7 @@ internal partial class Module1
 
 	internal unsafe static void fwf(qa* __unnamed000, MassData* _Ptr, MassData* a)
 	{
-		hya(_Ptr, a);
+		cwl(_Ptr, a);
 	}
 
 	internal unsafe static md* fwg(md* _Arg)
@@ -1052,7 +1052,7 @@ internal partial class Module1
 
 	internal unsafe static sb* fxx(sb* a)
 	{
-		fti((up*)a);
+		dwz((up*)a);
 		return a;
 	}
 

@@ -1098,7 +1098,7 @@ internal partial class Module1
 
     internal static unsafe void hrs(std.ng* a, short* _Val)
     {
-        dcj(a, _Val);
+        dch(a, _Val);
     }
 
     internal static unsafe void dcl(std.ng* a)
