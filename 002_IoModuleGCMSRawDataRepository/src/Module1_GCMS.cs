@@ -26,8 +26,8 @@ internal partial class Module1
             loaded.m_wFormatVer = reader.ReadUInt16();
             loaded.m_nTotalSegment = reader.ReadInt16();
             loaded.m_lTotalTime = reader.ReadInt32();
-            byte[] classVer = reader.ReadBytes(CStatusStream.ClassVersionLength);
-            if (classVer.Length < CStatusStream.ClassVersionLength || loaded.m_nTotalSegment < 0 || loaded.m_nTotalSegment > CStatusStream.MaxSegment)
+            byte[] classVer = IStreamLoader.ReadArray(reader, CStatusStream.ClassVersionLength, r => r.ReadByte());
+            if (loaded.m_nTotalSegment < 0 || loaded.m_nTotalSegment > CStatusStream.MaxSegment)
             {
                 return IStreamLoader.E_FAIL;
             }
@@ -154,12 +154,7 @@ internal partial class Module1
     {
         return IStreamLoader.Load(loader, reader =>
         {
-            int[] retentionTimes = new int[totalScanNo];
-            for (uint index = 0; index < totalScanNo; index++)
-            {
-                retentionTimes[index] = reader.ReadInt32();
-            }
-            NativeHandles.Get<CRetentionTimeStream.State>(self).m_lRetentionTimes = retentionTimes;
+            NativeHandles.Get<CRetentionTimeStream.State>(self).m_lRetentionTimes = IStreamLoader.ReadArray(reader, totalScanNo, r => r.ReadInt32());
             return IStreamLoader.S_OK;
         });
     }
@@ -183,12 +178,8 @@ internal partial class Module1
     {
         return IStreamLoader.Load(loader, reader =>
         {
-            int[] tics = new int[(reader.BaseStream.Length - reader.BaseStream.Position + 3) / 4];
-            for (int index = 0; index < tics.Length; index++)
-            {
-                tics[index] = reader.ReadInt32();
-            }
-            NativeHandles.Get<CTICStreamBase.State>(self).m_lTics = tics;
+            long count = (reader.BaseStream.Length - reader.BaseStream.Position + 3) / 4;
+            NativeHandles.Get<CTICStreamBase.State>(self).m_lTics = IStreamLoader.ReadArray(reader, count, r => r.ReadInt32());
             return IStreamLoader.S_OK;
         });
     }

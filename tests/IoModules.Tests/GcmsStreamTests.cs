@@ -148,6 +148,14 @@ namespace IoModules.Tests
                     Assert.Equal(E_FAIL, status.Load(loader));
                 }
             }
+            byte[] tooManySegments = new byte[statusBytes.Length + 127 * 14];
+            statusBytes.CopyTo(tooManySegments, 0);
+            tooManySegments[8] = 129; // one more than MaxSegment(), each of them there
+            using (StatusStream status = new StatusStream())
+            using (GCMSStreamLoader loader = GcmsData.Loader(tooManySegments))
+            {
+                Assert.Equal(E_FAIL, status.Load(loader));
+            }
             byte[] ints = GcmsData.Ints(1, 2, 3);
             using (RetentionTimeStream retention = new RetentionTimeStream())
             using (GCMSStreamLoader loader = GcmsData.Loader(ints))

@@ -25,12 +25,7 @@ namespace Calvetix.GCMS
         {
             return IStreamLoader.Load(loader, reader =>
             {
-                uint[] topScanNos = new uint[totalScanGroup];
-                for (int index = 0; index < totalScanGroup; index++)
-                {
-                    topScanNos[index] = reader.ReadUInt32();
-                }
-                NativeHandles.Get<State>(self).m_dwTopScanNos = topScanNos;
+                NativeHandles.Get<State>(self).m_dwTopScanNos = IStreamLoader.ReadArray(reader, totalScanGroup, r => r.ReadUInt32());
                 return IStreamLoader.S_OK;
             });
         }

@@ -25,12 +25,7 @@ namespace Calvetix.GCMS
         {
             return IStreamLoader.Load(loader, reader =>
             {
-                uint[] offsets = new uint[totalScanNo];
-                for (uint index = 0; index < totalScanNo; index++)
-                {
-                    offsets[index] = reader.ReadUInt32();
-                }
-                NativeHandles.Get<State>(self).m_dwSpectrumOffsets = offsets;
+                NativeHandles.Get<State>(self).m_dwSpectrumOffsets = IStreamLoader.ReadArray(reader, totalScanNo, r => r.ReadUInt32());
                 return IStreamLoader.S_OK;
             });
         }

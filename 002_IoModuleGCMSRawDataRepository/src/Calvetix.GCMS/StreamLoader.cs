@@ -30,6 +30,17 @@ namespace Calvetix.GCMS
                 }
             }
         }
+
+        // count values, each read with the given function.
+        public static T[] ReadArray<T>(BinaryReader reader, long count, Func<BinaryReader, T> read)
+        {
+            T[] values = new T[count];
+            for (long index = 0; index < count; index++)
+            {
+                values[index] = read(reader);
+            }
+            return values;
+        }
     }
 }
 
