@@ -28,8 +28,10 @@ internal static class Program
     {
         using (StatusStream status = new StatusStream())
         using (RetentionTimeStream retention = new RetentionTimeStream())
-        using (GCMSStreamLoader statusLoader = new GCMSStreamLoader(File.OpenRead(statusPath)))
-        using (GCMSStreamLoader retentionLoader = new GCMSStreamLoader(File.OpenRead(retentionPath)))
+        using (FileStream statusFile = File.OpenRead(statusPath))
+        using (FileStream retentionFile = File.OpenRead(retentionPath))
+        using (GCMSStreamLoader statusLoader = new GCMSStreamLoader(statusFile))
+        using (GCMSStreamLoader retentionLoader = new GCMSStreamLoader(retentionFile))
         {
             if (status.Load(statusLoader) != 0 || retention.Load(retentionLoader, status.total_scan_no()) != 0)
             {
