@@ -1,4 +1,5 @@
 using System;
+using Calvetix.GCMS;
 using Xunit;
 
 namespace IoModules.Tests
@@ -132,6 +133,12 @@ namespace IoModules.Tests
                 using (GCMSStreamLoader loader = GcmsData.Loader(GcmsData.Ints(10, 20, 30)))
                 {
                     Assert.Equal(0, tic.Load(loader));
+                }
+                unsafe
+                {
+                    Assert.Equal(new uint[] { 0, 40, 96 }, NativeHandles.Get<CSpectrumIndexStream.State>(index.GetNativeSpectrumIndexStream()).m_dwSpectrumOffsets);
+                    Assert.Equal(new byte[] { 1, 2, 3, 4, 5 }, NativeHandles.Get<CMsRawDataStream.State>(raw.GetNativeMsRawDataStream()).m_rawData);
+                    Assert.Equal(new[] { 10, 20, 30 }, NativeHandles.Get<CTICStreamBase.State>(tic.GetNativeTICDataStream()).m_lTics);
                 }
             }
         }
