@@ -31,6 +31,8 @@ namespace IoModules.Tests
             Assert.Equal(3, parameters.ConvertSegmentFromRTime(int.MaxValue));
             Assert.NotEqual(IntPtr.Zero, parameters.GetNativeParametersWrapperPtr());
             parameters.Dispose();
+            Assert.Equal(IntPtr.Zero, parameters.GetNativeParametersWrapperPtr());
+            parameters.Dispose();
         }
 
         [Fact]

@@ -22,10 +22,12 @@ public class IoModuleGCMSParameters : IDisposable
         {
             m_cppNativeClass->ClosePackData();
             Module1.delete((void*)m_cppNativeClass, 12u);
+            m_cppNativeClass = null;
         }
         // Always destroy the safearray last
 
         SafeArrayDestroy(this.m_pMassParametersSafeArray);
+        this.m_pMassParametersSafeArray = null;
     }
 
     public unsafe int OpenPackData(byte[] packData)
