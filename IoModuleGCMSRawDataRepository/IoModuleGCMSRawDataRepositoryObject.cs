@@ -34,7 +34,7 @@ unsafe public class IoModuleGCMSRawDataRepositoryObject : IDisposable
         
         unsafe
         {
-            RawDataRepository.ccrt_RawDataRepository_set_RepositoryPathMode((RawDataRepository*)_tmp_ret, RawDataRepository.REPO_PATH_MODE.RELATIVE);
+            RawDataRepository.RawDataRepository_set_RepositoryPathMode((RawDataRepository*)_tmp_ret, RawDataRepository.REPO_PATH_MODE.RELATIVE);
         }
         
     }
@@ -51,7 +51,7 @@ unsafe public class IoModuleGCMSRawDataRepositoryObject : IDisposable
             RawDataRepository* ptr = (RawDataRepository*)m_pRawDataRepository;
             if (ptr != (RawDataRepository*)0)
             {
-                RawDataRepository.ot_RawDataRepository((RawDataRepository*)ptr);
+                RawDataRepository.destruct_RawDataRepository((RawDataRepository*)ptr);
                 Marshal.FreeHGlobal((IntPtr)ptr);
 
                 m_pRawDataRepository = (IntPtr)0;
@@ -63,7 +63,7 @@ unsafe public class IoModuleGCMSRawDataRepositoryObject : IDisposable
     {
         unsafe
         {
-            RawDataRepository.pf_RawDataRepository_SetLogFormatVersion((RawDataRepository*)m_pRawDataRepository, wFormatVersion);
+            RawDataRepository.RawDataRepository_SetLogFormatVersion((RawDataRepository*)m_pRawDataRepository, wFormatVersion);
         }
     }
 
@@ -129,7 +129,7 @@ unsafe public class IoModuleGCMSRawDataRepositoryObject : IDisposable
                 pStr++;
 
             int num = (int)(pStr - pStart);
-            RawDataRepository.StringWrap_assignC_sign((std.basic_string*)&gcmsLibCompInfo->strCompName, pStart, (uint)num);
+            RawDataRepository.StringWrap_assign((std.basic_string*)&gcmsLibCompInfo->strCompName, pStart, (uint)num);
 
             IntPtr ptr = new IntPtr(pStart);
             System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
@@ -144,7 +144,7 @@ unsafe public class IoModuleGCMSRawDataRepositoryObject : IDisposable
                 pStr++;
 
             int num = (int)(pStr - pStart);
-            RawDataRepository.StringWrap_assignC_sign((std.basic_string*)&gcmsLibCompInfo->strCompForm, pStart, (uint)num);
+            RawDataRepository.StringWrap_assign((std.basic_string*)&gcmsLibCompInfo->strCompForm, pStart, (uint)num);
 
             IntPtr ptr = new IntPtr(pStart);
             System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);

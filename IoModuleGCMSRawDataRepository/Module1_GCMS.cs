@@ -241,7 +241,7 @@ internal partial class Module1
         destination->wBasePeak = source->wBasePeak;
         destination->wRtIndex = source->wRtIndex;
         destination->cLibType = source->cLibType;
-        RawDataRepository.StringWrap_assignC_sign(&destination->strCompName, std.basic_string.c_str(&source->strCompName), source->strCompName._Mysize);
-        RawDataRepository.StringWrap_assignC_sign(&destination->strCompForm, std.basic_string.c_str(&source->strCompForm), source->strCompForm._Mysize);
+        RawDataRepository.StringWrap_assign(&destination->strCompName, std.basic_string.c_str(&source->strCompName), source->strCompName._Mysize);
+        RawDataRepository.StringWrap_assign(&destination->strCompForm, std.basic_string.c_str(&source->strCompForm), source->strCompForm._Mysize);
     }
 }

@@ -44,7 +44,7 @@ unsafe public class MsRawDataStream : IDisposable
             CMsRawDataStream* ptr = (CMsRawDataStream*)m_pMsRawDataStm;
             if (ptr != (CMsRawDataStream*)0)
             {
-                CMsRawDataStream.ot_CMsRawDataStream((CMsRawDataStream*)ptr);
+                CMsRawDataStream.destruct_CMsRawDataStream((CMsRawDataStream*)ptr);
                 Marshal.FreeHGlobal((IntPtr)ptr);
 
                 m_pMsRawDataStm = (IntPtr)0;
@@ -62,7 +62,7 @@ unsafe public class MsRawDataStream : IDisposable
 
             if (ptr != (CMsRawDataStream*)0)
             {
-                setup_ret = CMsRawDataStream.pf_CMsRawDataStream_Load(ptr, (IStreamLoader*)stmRawData.m_streamLoader);
+                setup_ret = CMsRawDataStream.CMsRawDataStream_Load(ptr, (IStreamLoader*)stmRawData.m_streamLoader);
             }
         }
         return setup_ret;

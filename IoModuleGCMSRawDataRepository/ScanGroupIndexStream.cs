@@ -44,7 +44,7 @@ unsafe public class ScanGroupIndexStream : IDisposable
             CScanGroupIndexStream* ptr = (CScanGroupIndexStream*)m_pScanIndex;
             if (ptr != (CScanGroupIndexStream*)0)
             {
-                CScanGroupIndexStream.ot_CScanGroupIndexStream((CScanGroupIndexStream*)ptr);
+                CScanGroupIndexStream.destruct_CScanGroupIndexStream((CScanGroupIndexStream*)ptr);
                 Marshal.FreeHGlobal((IntPtr)ptr);
 
                 m_pScanIndex = (IntPtr)0;
@@ -62,7 +62,7 @@ unsafe public class ScanGroupIndexStream : IDisposable
 
             if (ptr != (CScanGroupIndexStream*)0)
             {
-                setup_ret = CScanGroupIndexStream.pf_CScanGroupIndexStream_Load(ptr, (IStreamLoader*)stmScanIndex.m_streamLoader, totalScanGroup);
+                setup_ret = CScanGroupIndexStream.CScanGroupIndexStream_Load(ptr, (IStreamLoader*)stmScanIndex.m_streamLoader, totalScanGroup);
             }
         }
         return setup_ret;
@@ -72,7 +72,7 @@ unsafe public class ScanGroupIndexStream : IDisposable
     {
         unsafe
         {
-            return CScanGroupIndexStream.pf_CScanGroupIndexStream_GetTopScanNo((CScanGroupIndexStream*)m_pScanIndex, scanGroup);
+            return CScanGroupIndexStream.CScanGroupIndexStream_GetTopScanNo((CScanGroupIndexStream*)m_pScanIndex, scanGroup);
         }
     }
 

@@ -44,7 +44,7 @@ unsafe public class SpectrumIndexStream : IDisposable
             CSpectrumIndexStream* ptr = (CSpectrumIndexStream*)m_pSpecIndex;
             if (ptr != (CSpectrumIndexStream*)0)
             {
-                CSpectrumIndexStream.ot_CSpectrumIndexStream((CSpectrumIndexStream*)ptr);
+                CSpectrumIndexStream.destruct_CSpectrumIndexStream((CSpectrumIndexStream*)ptr);
                 Marshal.FreeHGlobal((IntPtr)ptr);
 
                 m_pSpecIndex = (IntPtr)0;
@@ -62,7 +62,7 @@ unsafe public class SpectrumIndexStream : IDisposable
 
             if (ptr != (CSpectrumIndexStream*)0)
             {
-                setup_ret = CSpectrumIndexStream.pf_CSpectrumIndexStream_Load(ptr, (IStreamLoader*)stmSpecIndex.m_streamLoader, totalScanNo);
+                setup_ret = CSpectrumIndexStream.CSpectrumIndexStream_Load(ptr, (IStreamLoader*)stmSpecIndex.m_streamLoader, totalScanNo);
             }
         }
         return setup_ret;

@@ -16,12 +16,12 @@ namespace Calvetix.GCMS
             return NativeHandles.Attach(self, new State());
         }
 
-        internal unsafe static void ot_CMsRawDataStream(CMsRawDataStream* self)
+        internal unsafe static void destruct_CMsRawDataStream(CMsRawDataStream* self)
         {
             NativeHandles.Detach(self);
         }
 
-        internal unsafe static int pf_CMsRawDataStream_Load(CMsRawDataStream* self, IStreamLoader* loader)
+        internal unsafe static int CMsRawDataStream_Load(CMsRawDataStream* self, IStreamLoader* loader)
         {
             return IStreamLoader.Load(loader, reader =>
             {

@@ -16,12 +16,12 @@ namespace Calvetix.GCMS
             return NativeHandles.Attach(self, new State());
         }
 
-        internal unsafe static void ot_CScanGroupIndexStream(CScanGroupIndexStream* self)
+        internal unsafe static void destruct_CScanGroupIndexStream(CScanGroupIndexStream* self)
         {
             NativeHandles.Detach(self);
         }
 
-        internal unsafe static int pf_CScanGroupIndexStream_Load(CScanGroupIndexStream* self, IStreamLoader* loader, ushort totalScanGroup)
+        internal unsafe static int CScanGroupIndexStream_Load(CScanGroupIndexStream* self, IStreamLoader* loader, ushort totalScanGroup)
         {
             return IStreamLoader.Load(loader, reader =>
             {
@@ -30,7 +30,7 @@ namespace Calvetix.GCMS
             });
         }
 
-        internal unsafe static uint pf_CScanGroupIndexStream_GetTopScanNo(CScanGroupIndexStream* self, uint scanGroup)
+        internal unsafe static uint CScanGroupIndexStream_GetTopScanNo(CScanGroupIndexStream* self, uint scanGroup)
         {
             return NativeHandles.Get<State>(self).m_dwTopScanNos[scanGroup - 1];
         }

@@ -16,12 +16,12 @@ namespace Calvetix.GCMS
             return NativeHandles.Attach(self, new State());
         }
 
-        internal unsafe static void ot_CSpectrumIndexStream(CSpectrumIndexStream* self)
+        internal unsafe static void destruct_CSpectrumIndexStream(CSpectrumIndexStream* self)
         {
             NativeHandles.Detach(self);
         }
 
-        internal unsafe static int pf_CSpectrumIndexStream_Load(CSpectrumIndexStream* self, IStreamLoader* loader, uint totalScanNo)
+        internal unsafe static int CSpectrumIndexStream_Load(CSpectrumIndexStream* self, IStreamLoader* loader, uint totalScanNo)
         {
             return IStreamLoader.Load(loader, reader =>
             {

@@ -23,23 +23,23 @@ namespace Calvetix.GCMS
             return NativeHandles.Attach(self, new State());
         }
 
-        internal unsafe static void ot_RawDataRepository(RawDataRepository* self)
+        internal unsafe static void destruct_RawDataRepository(RawDataRepository* self)
         {
             NativeHandles.Detach(self);
         }
 
-        internal unsafe static void ccrt_RawDataRepository_set_RepositoryPathMode(RawDataRepository* self, REPO_PATH_MODE mode)
+        internal unsafe static void RawDataRepository_set_RepositoryPathMode(RawDataRepository* self, REPO_PATH_MODE mode)
         {
             NativeHandles.Get<State>(self).m_repositoryPathMode = mode;
         }
 
-        internal unsafe static void pf_RawDataRepository_SetLogFormatVersion(RawDataRepository* self, ushort wFormatVersion)
+        internal unsafe static void RawDataRepository_SetLogFormatVersion(RawDataRepository* self, ushort wFormatVersion)
         {
             NativeHandles.Get<State>(self).m_wLogFormatVersion = wFormatVersion;
         }
 
         // Assigns the first length characters of text to the string.
-        internal unsafe static void StringWrap_assignC_sign(std.basic_string* str, sbyte* text, uint length)
+        internal unsafe static void StringWrap_assign(std.basic_string* str, sbyte* text, uint length)
         {
             if (str->_Myres >= std.basic_string.BufferSize)
             {

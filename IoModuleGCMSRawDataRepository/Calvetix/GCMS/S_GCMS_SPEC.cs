@@ -10,13 +10,13 @@ namespace Calvetix.GCMS
         [System.Runtime.CompilerServices.SpecialName]
         public static void __op_Assign(S_GCMS_SPEC* lhs, S_GCMS_SPEC* rhs)
         {
-            pf_S_GCMS_SPEC_Assign(lhs, rhs);
+            S_GCMS_SPEC_Assign(lhs, rhs);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
         public static void __op_Destruct(S_GCMS_SPEC* ptr)
         {
-            ot_S_GCMS_SPEC(ptr);
+            destruct_S_GCMS_SPEC(ptr);
         }
     };
     
