@@ -18,10 +18,10 @@ public class IoModuleGCMSParameters : IDisposable
 
     private unsafe void CleanupUnmanagedResources()
     {
-        if (m_cppNativeClass != (void*)null)
+        if (m_cppNativeClass != null)
         {
             m_cppNativeClass->ClosePackData();
-            Module1.delete((void*)m_cppNativeClass, 12u);
+            Module1.delete(m_cppNativeClass, 12u);
             m_cppNativeClass = null;
         }
         // Always destroy the safearray last
@@ -40,7 +40,7 @@ public class IoModuleGCMSParameters : IDisposable
 
     public unsafe IntPtr GetNativeParametersWrapperPtr()
     {
-        return (IntPtr)(void*)m_cppNativeClass;
+        return (IntPtr)m_cppNativeClass;
     }
 
 

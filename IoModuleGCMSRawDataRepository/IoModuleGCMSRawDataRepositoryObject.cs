@@ -18,7 +18,7 @@ unsafe public class IoModuleGCMSRawDataRepositoryObject : IDisposable
 
         try
         {
-            _tmp_ret = this_ptr_ != null ? RawDataRepository.new_RawDataRepository(this_ptr_) : (RawDataRepository*)0;
+            _tmp_ret = this_ptr_ != null ? RawDataRepository.new_RawDataRepository(this_ptr_) : null;
         }
         catch
         {
@@ -34,7 +34,7 @@ unsafe public class IoModuleGCMSRawDataRepositoryObject : IDisposable
         
         unsafe
         {
-            RawDataRepository.RawDataRepository_set_RepositoryPathMode((RawDataRepository*)_tmp_ret, RawDataRepository.REPO_PATH_MODE.RELATIVE);
+            RawDataRepository.RawDataRepository_set_RepositoryPathMode(_tmp_ret, RawDataRepository.REPO_PATH_MODE.RELATIVE);
         }
         
     }
@@ -49,12 +49,12 @@ unsafe public class IoModuleGCMSRawDataRepositoryObject : IDisposable
         unsafe
         {
             RawDataRepository* ptr = (RawDataRepository*)m_pRawDataRepository;
-            if (ptr != (RawDataRepository*)0)
+            if (ptr != null)
             {
-                RawDataRepository.destruct_RawDataRepository((RawDataRepository*)ptr);
+                RawDataRepository.destruct_RawDataRepository(ptr);
                 Marshal.FreeHGlobal((IntPtr)ptr);
 
-                m_pRawDataRepository = (IntPtr)0;
+                m_pRawDataRepository = IntPtr.Zero;
             }
         }
     }
@@ -96,8 +96,8 @@ unsafe public class IoModuleGCMSRawDataRepositoryObject : IDisposable
         gcmsSpInfo->top_scan = (int)cMsSpInfo.top_scan;
         gcmsSpInfo->st_scan = (int)cMsSpInfo.st_scan;
         gcmsSpInfo->end_scan = (int)cMsSpInfo.end_scan;
-        gcmsSpInfo->top_rt = (int)cMsSpInfo.top_rt;
-        gcmsSpInfo->st_rt = (int)cMsSpInfo.st_rt;
+        gcmsSpInfo->top_rt = cMsSpInfo.top_rt;
+        gcmsSpInfo->st_rt = cMsSpInfo.st_rt;
         gcmsSpInfo->end_rt = cMsSpInfo.end_rt;
     }
 
@@ -131,8 +131,7 @@ unsafe public class IoModuleGCMSRawDataRepositoryObject : IDisposable
             int num = (int)(pStr - pStart);
             RawDataRepository.StringWrap_assign((std.basic_string*)&gcmsLibCompInfo->strCompName, pStart, (uint)num);
 
-            IntPtr ptr = new IntPtr(pStart);
-            System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(new IntPtr(pStart));
         }
 
         IntPtr strCompFormPtr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(cMsLibCompInfo.strCompForm);
@@ -146,8 +145,7 @@ unsafe public class IoModuleGCMSRawDataRepositoryObject : IDisposable
             int num = (int)(pStr - pStart);
             RawDataRepository.StringWrap_assign((std.basic_string*)&gcmsLibCompInfo->strCompForm, pStart, (uint)num);
 
-            IntPtr ptr = new IntPtr(pStart);
-            System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(new IntPtr(pStart));
         }
     }
 

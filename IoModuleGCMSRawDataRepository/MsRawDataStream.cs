@@ -18,7 +18,7 @@ unsafe public class MsRawDataStream : IDisposable
 
         try
         {
-            _tmp_ret = this_ptr_ != null ? CMsRawDataStream.new_CMsRawDataStream(this_ptr_) : (CMsRawDataStream*)0;
+            _tmp_ret = this_ptr_ != null ? CMsRawDataStream.new_CMsRawDataStream(this_ptr_) : null;
         }
         catch
         {
@@ -42,12 +42,12 @@ unsafe public class MsRawDataStream : IDisposable
         unsafe
         {
             CMsRawDataStream* ptr = (CMsRawDataStream*)m_pMsRawDataStm;
-            if (ptr != (CMsRawDataStream*)0)
+            if (ptr != null)
             {
-                CMsRawDataStream.destruct_CMsRawDataStream((CMsRawDataStream*)ptr);
+                CMsRawDataStream.destruct_CMsRawDataStream(ptr);
                 Marshal.FreeHGlobal((IntPtr)ptr);
 
-                m_pMsRawDataStm = (IntPtr)0;
+                m_pMsRawDataStm = IntPtr.Zero;
             }
         }
     }
@@ -60,7 +60,7 @@ unsafe public class MsRawDataStream : IDisposable
             setup_ret = 0;
             CMsRawDataStream* ptr = (CMsRawDataStream*)m_pMsRawDataStm;
 
-            if (ptr != (CMsRawDataStream*)0)
+            if (ptr != null)
             {
                 setup_ret = CMsRawDataStream.CMsRawDataStream_Load(ptr, (IStreamLoader*)stmRawData.m_streamLoader);
             }

@@ -18,7 +18,7 @@ unsafe public class ScanGroupIndexStream : IDisposable
 
         try
         {
-            _tmp_ret = this_ptr_ != null ? CScanGroupIndexStream.new_CScanGroupIndexStream(this_ptr_) : (CScanGroupIndexStream*)0;
+            _tmp_ret = this_ptr_ != null ? CScanGroupIndexStream.new_CScanGroupIndexStream(this_ptr_) : null;
         }
         catch
         {
@@ -42,12 +42,12 @@ unsafe public class ScanGroupIndexStream : IDisposable
         unsafe
         {
             CScanGroupIndexStream* ptr = (CScanGroupIndexStream*)m_pScanIndex;
-            if (ptr != (CScanGroupIndexStream*)0)
+            if (ptr != null)
             {
-                CScanGroupIndexStream.destruct_CScanGroupIndexStream((CScanGroupIndexStream*)ptr);
+                CScanGroupIndexStream.destruct_CScanGroupIndexStream(ptr);
                 Marshal.FreeHGlobal((IntPtr)ptr);
 
-                m_pScanIndex = (IntPtr)0;
+                m_pScanIndex = IntPtr.Zero;
             }
         }
     }
@@ -60,7 +60,7 @@ unsafe public class ScanGroupIndexStream : IDisposable
             setup_ret = 0;
             CScanGroupIndexStream* ptr = (CScanGroupIndexStream*)m_pScanIndex;
 
-            if (ptr != (CScanGroupIndexStream*)0)
+            if (ptr != null)
             {
                 setup_ret = CScanGroupIndexStream.CScanGroupIndexStream_Load(ptr, (IStreamLoader*)stmScanIndex.m_streamLoader, totalScanGroup);
             }

@@ -18,7 +18,7 @@ unsafe public class SpectrumIndexStream : IDisposable
 
         try
         {
-            _tmp_ret = this_ptr_ != null ? CSpectrumIndexStream.new_CSpectrumIndexStream(this_ptr_) : (CSpectrumIndexStream*)0;
+            _tmp_ret = this_ptr_ != null ? CSpectrumIndexStream.new_CSpectrumIndexStream(this_ptr_) : null;
         }
         catch
         {
@@ -42,12 +42,12 @@ unsafe public class SpectrumIndexStream : IDisposable
         unsafe
         {
             CSpectrumIndexStream* ptr = (CSpectrumIndexStream*)m_pSpecIndex;
-            if (ptr != (CSpectrumIndexStream*)0)
+            if (ptr != null)
             {
-                CSpectrumIndexStream.destruct_CSpectrumIndexStream((CSpectrumIndexStream*)ptr);
+                CSpectrumIndexStream.destruct_CSpectrumIndexStream(ptr);
                 Marshal.FreeHGlobal((IntPtr)ptr);
 
-                m_pSpecIndex = (IntPtr)0;
+                m_pSpecIndex = IntPtr.Zero;
             }
         }
     }
@@ -60,7 +60,7 @@ unsafe public class SpectrumIndexStream : IDisposable
             setup_ret = 0;
             CSpectrumIndexStream* ptr = (CSpectrumIndexStream*)m_pSpecIndex;
 
-            if (ptr != (CSpectrumIndexStream*)0)
+            if (ptr != null)
             {
                 setup_ret = CSpectrumIndexStream.CSpectrumIndexStream_Load(ptr, (IStreamLoader*)stmSpecIndex.m_streamLoader, totalScanNo);
             }

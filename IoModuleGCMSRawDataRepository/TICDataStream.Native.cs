@@ -33,13 +33,11 @@ public partial class TICDataStream
 
     private unsafe void ReleaseTicData()
     {
-        CTICDataStream* ptr;
         CTICDataStream* current = m_pTicDataStm;
         if (current != null)
         {
-            ptr = current;
-            Module1.DestructTicDataStream(ptr);
-            Module1.delete(ptr, 4u);
+            Module1.DestructTicDataStream(current);
+            Module1.delete(current, 4u);
             m_pTicDataStm = null;
         }
     }

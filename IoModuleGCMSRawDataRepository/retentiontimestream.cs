@@ -42,13 +42,11 @@ public class RetentionTimeStream : IDisposable
 
     private unsafe void ReleaseRetentionTime()
     {
-        CRetentionTimeStream* ptr;
         CRetentionTimeStream* current = m_pRetentionTime;
         if (current != null)
         {
-            ptr = current;
-            Module1.DestructRetentionTimeStream(ptr);
-            Module1.delete(ptr, 4u);
+            Module1.DestructRetentionTimeStream(current);
+            Module1.delete(current, 4u);
             m_pRetentionTime = null;
         }
     }

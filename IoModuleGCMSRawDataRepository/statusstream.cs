@@ -42,13 +42,11 @@ public class StatusStream : IDisposable
 
     private unsafe void ReleaseStatus()
     {
-        CStatusStream* ptr;
         CStatusStream* current = m_pStatus;
         if (current != null)
         {
-            ptr = current;
-            Module1.DestructStatusStream(ptr);
-            Module1.delete(ptr, 4u);
+            Module1.DestructStatusStream(current);
+            Module1.delete(current, 4u);
             m_pStatus = null;
         }
     }
@@ -96,14 +94,12 @@ public class StatusStream : IDisposable
 
     public unsafe string classVer()
     {
-        String str = new String(Module1.StatusClassVer(m_pStatus));
-
-        return str;
+        return new String(Module1.StatusClassVer(m_pStatus));
     }
 
     public int MaxSegment()
     {
-        return 128;
+        return CStatusStream.MaxSegment;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -114,7 +110,7 @@ public class StatusStream : IDisposable
 
     public unsafe int SetSegmentInfo(uint dwSegment, short nTotalGroup, uint dwTotalLoop, int lStartRT, uint dwStartScan)
     {
-        int num = -2147467259;
+        int num = IStreamLoader.E_FAIL;
         CStatusStream* status = m_pStatus;
         if (status != null)
         {
@@ -125,7 +121,7 @@ public class StatusStream : IDisposable
 
     public unsafe int ClearSegmentInfo()
     {
-        int num = -2147467259;
+        int num = IStreamLoader.E_FAIL;
         CStatusStream* status = m_pStatus;
         if (status != null)
         {
