@@ -1,5 +1,5 @@
 // Stand-in for the C and C++ runtime: operator new and delete (a real allocation and free of
-// unmanaged memory), memmove, C++/CLI's atexit (over 001's ModuleUninitializer), as the module's
+// unmanaged memory), memmove, C++/CLI's atexit (over ModuleSupport.ModuleUninitializer), as the module's
 // global functions call them, and RTTI's type_info, which the module uses only through pointers.
 using System;
 using System.Runtime.InteropServices;

@@ -341,6 +341,6 @@ namespace NORLERO.TssDataFile.Private
             o_sb.AppendLine(string.Format("{0} = \t[{1}]", "SampleUnits", SampleUnits));
         }
         //---
-        static readonly int m_numBytes = (int)Lrp_Const.m_sizeRecord;
+        static readonly int m_numBytes = Lrp_Const.m_sizeRecord;
     }
 }

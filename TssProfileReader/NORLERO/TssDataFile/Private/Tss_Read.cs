@@ -443,7 +443,7 @@ namespace NORLERO.TssDataFile
                 m_startPosition = (int)io_binWriter.BaseStream.Position;
 
                 // first record
-                m_flags = (int)m_flagsWrite;
+                m_flags = m_flagsWrite;
                 TssByteArrayString.StringToByteArrayWithSpace("PQRS-01-Calib", m_array252);
                 io_binWriter.Write(m_flags);
                 io_binWriter.Write(m_array252);
@@ -474,7 +474,7 @@ namespace NORLERO.TssDataFile
 
             // local
             byte[] m_array252 = new byte[252];
-            byte[] m_arrayAllSpace = new byte[256];
+            byte[] m_arrayAllSpace = new byte[Lrp_Const.m_sizeRecord];
         }
 
 
