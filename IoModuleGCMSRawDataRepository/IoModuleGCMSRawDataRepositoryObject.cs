@@ -129,7 +129,7 @@ unsafe public class IoModuleGCMSRawDataRepositoryObject : IDisposable
                 pStr++;
 
             int num = (int)(pStr - pStart);
-            RawDataRepository.StringWrap_assign((std.basic_string*)&gcmsLibCompInfo->strCompName, pStart, (uint)num);
+            RawDataRepository.StringWrap_assign(&gcmsLibCompInfo->strCompName, pStart, (uint)num);
 
             System.Runtime.InteropServices.Marshal.FreeHGlobal(new IntPtr(pStart));
         }
@@ -143,7 +143,7 @@ unsafe public class IoModuleGCMSRawDataRepositoryObject : IDisposable
                 pStr++;
 
             int num = (int)(pStr - pStart);
-            RawDataRepository.StringWrap_assign((std.basic_string*)&gcmsLibCompInfo->strCompForm, pStart, (uint)num);
+            RawDataRepository.StringWrap_assign(&gcmsLibCompInfo->strCompForm, pStart, (uint)num);
 
             System.Runtime.InteropServices.Marshal.FreeHGlobal(new IntPtr(pStart));
         }
