@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using NORLERO.TssDataFile;
 using TssDataFile;
 using Xunit;
 
@@ -80,6 +81,20 @@ namespace IoModules.Tests
                 Assert.True(reader.ReadSpectrum(scan, ref error), error);
                 Assert.Equal(expected[scan], reader.SpectrumIntensityArray[..TssProfileFile.NumPoints]);
             }
+        }
+
+        [Fact]
+        public void ReadProfileIntensityArrayIgnoreNegativeIndexKeepsZeroIntensities()
+        {
+            TssProfileFile.Write(m_path);
+            LrpFileReader reader = new LrpFileReader();
+            string error = null;
+            Assert.True(reader.OpenFile(m_path, ref error), error);
+
+            int[] intensities = new int[4];
+            Assert.True(reader.ReadProfileIntensityArrayIgnoreNegativeIndex(0, 4, intensities, ref error), error);
+            Assert.Equal(new[] { 5, 0, 7, 9 }, intensities);
+            reader.CloseFile();
         }
 
         [Fact]

@@ -32,7 +32,7 @@ namespace IoModules.Tests
         /// <summary>What each scan's profile records hold: a negative value skips to index -value - 1.</summary>
         public static readonly int[][] ScanValues =
         {
-            new[] { 5, -4, 7, 9 },
+            new[] { 5, 0, -4, 7, 9 }, // a zero intensity is a point too
             Range(1, 70), // 70 points: two 256-byte records
             new[] { -11, 3, -21, 4 },
         };

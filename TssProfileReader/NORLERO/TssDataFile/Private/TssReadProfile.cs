@@ -230,7 +230,7 @@ namespace NORLERO.TssDataFile.Private
                     int value = msRecType.IonArray[indexNumIons];
 
                     // ignore negative
-                    if (value > 0)
+                    if (value >= 0)
                     {
                         o_intensityArray[indexArray] = value;
 
