@@ -32,6 +32,7 @@ public class IoModuleGCMSParameters : IDisposable
 
     public unsafe int OpenPackData(byte[] packData)
     {
+        CleanupUnmanagedResources();
         m_pMassParametersSafeArray = SafeArrayCreateVector(VT_UI1, 0, (uint)packData.Length);
         Marshal.Copy(packData, 0, (IntPtr)m_pMassParametersSafeArray->pvData, packData.Length);
         m_cppNativeClass = (ParametersWrapper*)Module1.@new(12u);

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using Xunit;
 
 namespace IoModules.Tests
@@ -33,6 +34,23 @@ namespace IoModules.Tests
             parameters.Dispose();
             Assert.Equal(IntPtr.Zero, parameters.GetNativeParametersWrapperPtr());
             parameters.Dispose();
+        }
+
+        [Fact]
+        public void OpenPackDataAgainReleasesTheEarlierPack()
+        {
+            // a pack of no segments, padded to 64 MiB, so that each copy that is kept shows in the process's memory
+            byte[] pack = new byte[64 << 20];
+            using (IoModuleGCMSParameters parameters = new IoModuleGCMSParameters())
+            {
+                Assert.Equal(0, parameters.OpenPackData(pack));
+                long before = Process.GetCurrentProcess().WorkingSet64;
+                for (int open = 0; open < 10; open++)
+                {
+                    Assert.Equal(0, parameters.OpenPackData(pack));
+                }
+                Assert.InRange(Process.GetCurrentProcess().WorkingSet64 - before, long.MinValue, 4L * pack.Length);
+            }
         }
 
         [Fact]
